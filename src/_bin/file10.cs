@@ -1,0 +1,10 @@
+namespace TxtConvert {
+    using System.Runtime.CompilerServices;
+
+    public abstract class PDFBase : AbstractConvert {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override int GetPageCount(ItemInfomation itemInfo) {
+            return 0;
+        }
+    }
+}

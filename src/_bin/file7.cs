@@ -1,0 +1,10 @@
+namespace TxtConvert {
+    using System;
+    using System.Runtime.CompilerServices;
+
+    public class Other2TXT : OtherConvertBase {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected override void Convert(ItemInfomation itemInfo) {
+        }
+    }
+}

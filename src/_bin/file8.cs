@@ -1,0 +1,39 @@
+namespace TxtConvert {
+    using Aspose.Pdf;
+    using System.Runtime.CompilerServices;
+
+    public abstract class OtherConvertBase : AbstractConvert {
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        public override int GetPageCount(ItemInfomation itemInfo) {
+            return 0;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        protected Document GetPDFDocument(ItemInfomation itemInfo) {
+            return null;
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private ConvertFormat GetConvertFomart(ItemInfomation itemInfo) {
+            return ConvertFormat.Pdf;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Document PptToPDF(ItemInfomation itemInfo) {
+            return null;
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Document DocToPDF(ItemInfomation itemInfo) {
+            return null;
+
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private Document ExcelToPDF(ItemInfomation itemInfo) {
+            return null;
+        }
+    }
+}
