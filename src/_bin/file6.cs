@@ -10,20 +10,35 @@ namespace TxtConvert {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WritePlayLog(string msg) {
+            WriteLog(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + msg, System.IO.Path.Combine(tempPath, "playlog.txt"), true, encoder);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool LoadExceptLog(object msg) {
-            return true;
+            return WriteLog(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + msg.ToString(), System.IO.Path.Combine(tempPath, "exceptlog.txt"), true, encoder);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void WriteLog(string msg, bool isload = false) {
+            if (isload) {
+                LoadExceptLog(msg);
+                return;
+            }
+            WriteLog(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss ") + msg, System.IO.Path.Combine(tempPath, "log.txt"), true, encoder);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool WriteLog(string msg, string filePath, bool IsAppend, Encoding code) {
-            return true;
+            lock (m_LockObject) {
+                try {
+                    using (System.IO.StreamWriter writer = new System.IO.StreamWriter(filePath, IsAppend, code)) {
+                        writer.WriteLine(msg);
+                    }
+                    return true;
+                } catch (Exception) {
+                    return false;
+                }
+            }
 
         }
     }

@@ -16,7 +16,11 @@ namespace TxtConvert {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private ConvertFormat GetConvertFomart(ItemInfomation itemInfo) {
-            return ConvertFormat.Pdf;
+            switch (System.IO.Path.GetExtension(itemInfo.SourceFilePath).ToLower()) {
+                case ".doc": case ".docx": return ConvertFormat.Doc2Pdf;
+                case ".xls": case ".xlsx": return ConvertFormat.Excel2Pdf;
+                default: return ConvertFormat.PPT2Pdf;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
