@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using TxtConvert;
@@ -17,12 +18,63 @@ namespace TxtConvert.Tests {
             }
         }
 
+        // A copy of a file of tests/data in a folder of its own, so that Program lists it afresh.
+        internal static string CopyOfData(string name) {
+            string folder = Directory.CreateTempSubdirectory("txtconvert").FullName;
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "data", name), Path.Combine(folder, name));
+            return Path.Combine(folder, name);
+        }
+
+        // Converts as Main does after the licence: AddFiles, then StartConvert.
+        internal static ItemInfomation Convert(ConvertFormat format, string source, string output, string pageRange = null) {
+            typeof(Program).GetField("m_ConvertFormat", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, format);
+            CallPrivate("AddFiles", (object)new[] { source, output });
+            List<ItemInfomation> items = (List<ItemInfomation>)typeof(Program).GetField("m_ConvertList", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            ItemInfomation item = items[items.Count - 1];
+            if (pageRange != null) {
+                item.PageRangSave = pageRange;
+                item.Converter.InitPageList(item);
+            }
+            Program.StartConvert();
+            return item;
+        }
+
         [Fact]
         public void MainRefusesWrongArgumentCountAndLogsIt() {
             string log = Path.Combine(AppContext.BaseDirectory, "log.txt");
             File.Delete(log);
             CallPrivate("Main", (object)new[] { "only-one.pdf" });
             Assert.Contains("Invalid arguments", File.ReadAllText(log));
+        }
+    
+        [Fact]
+        public void PdfBecomesTextOfItsPagesInOrder() {
+            string pdf = CopyOfData("two-pages.pdf");
+            string output = Path.Combine(Path.GetDirectoryName(pdf), "out.txt");
+            Assert.Equal(StatusType.Done, Convert(ConvertFormat.Pdf2Txt, pdf, output).Status);
+            string text = File.ReadAllText(output);
+            Assert.True(text.IndexOf("Alpha first page") >= 0 && text.IndexOf("Alpha first page") < text.IndexOf("Bravo second page"), text);
+            Assert.Equal(2, FPageNum.GetFilePageCount(pdf));
+        }
+
+        [Fact]
+        public void PdfPageSelectionAndUnconvertibleItems() {
+            string pdf = CopyOfData("two-pages.pdf");
+            string output = Path.Combine(Path.GetDirectoryName(pdf), "page2.txt");
+            Assert.Equal(StatusType.Done, Convert(ConvertFormat.Pdf2Txt, pdf, output, "2").Status);
+            Assert.DoesNotContain("Alpha", File.ReadAllText(output));
+            Assert.Contains("Bravo second page", File.ReadAllText(output));
+
+            string notPdf = Path.Combine(Path.GetDirectoryName(pdf), "notes.txt");
+            File.WriteAllText(notPdf, "not a PDF");
+            output = Path.Combine(Path.GetDirectoryName(pdf), "notes-out.txt");
+            Assert.Equal(StatusType.Error, Convert(ConvertFormat.Pdf2Txt, notPdf, output).Status);
+            Assert.False(File.Exists(output));
+
+            string other = CopyOfData("two-pages.pdf");
+            output = Path.Combine(pdf, "out.txt");
+            Assert.Equal(StatusType.Error, Convert(ConvertFormat.Pdf2Txt, other, output).Status);
+            Assert.False(File.Exists(output));
         }
     }
 }

@@ -1,5 +1,6 @@
 namespace TxtConvert {
     using System;
+    using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using System.Runtime.InteropServices;
 
@@ -14,49 +15,92 @@ namespace TxtConvert {
         public bool IsFinished {
 			[MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return true;
+                return m;
 
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
+                m = value;
             }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool Convert(ItemInfomation itemInfo, ref string err) {
-            return true;
+            IsFinished = false;
+            try {
+                Convert(itemInfo);
+                return true;
+            } catch (Exception ex) {
+                err = ex.Message;
+                itemInfo.Error = ex;
+                LogHelper.WriteLog(ex.ToString());
+                return false;
+            } finally {
+                IsFinished = true;
+                FlushMemory();
+            }
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected string GetFileName(ItemInfomation itemInfo, string extension) {
-            return null;
+            return System.IO.Path.ChangeExtension(itemInfo.FileConvertPath, extension);
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public void InitPageList(ItemInfomation itemInfo, bool isGetMaxPage = true) {
+            if (isGetMaxPage) {
+                itemInfo.TotalPages = GetPageCount(itemInfo);
+                itemInfo.TotalPagesStr = itemInfo.TotalPages.ToString();
+            }
+            List<int> pages = new List<int>();
+            if (string.IsNullOrEmpty(itemInfo.PageRangSave)) {
+                for (int page = 1; page <= itemInfo.TotalPages; page++) {
+                    pages.Add(page);
+                }
+            } else {
+                pages = FPageNum.GetPage(itemInfo.PageRangSave).FindAll(page => page <= itemInfo.TotalPages);
+            }
+            itemInfo.Pagelist = pages;
+            itemInfo.MaxConvertPages = pages.Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected void FlushMemory() {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            if (OperatingSystem.IsWindows()) {
+                SetProcessWorkingSetSize(System.Diagnostics.Process.GetCurrentProcess().Handle, -1, -1);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetFileExt(ConvertFormat format) {
-            return null;
+            switch (format) {
+                case ConvertFormat.Pdf2Txt: case ConvertFormat.Other2TXT: return ".txt";
+                case ConvertFormat.Doc2Pdf: case ConvertFormat.Excel2Pdf: case ConvertFormat.PPT2Pdf: return ".pdf";
+                default: return "";
+            }
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public bool ChekFileExt(string ext, ConvertFormat format) {
-            return true;
+            return Array.IndexOf(GetFileFormat(format).Split(';'), "*" + ext.ToLower()) >= 0;
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public string GetFileFormat(ConvertFormat format) {
-            return null;
+            switch (format) {
+                case ConvertFormat.Pdf2Txt: return "*.pdf";
+                case ConvertFormat.Doc2Pdf: return "*.doc;*.docx";
+                case ConvertFormat.Excel2Pdf: return "*.xls;*.xlsx";
+                case ConvertFormat.PPT2Pdf: return "*.ppt;*.pptx";
+                case ConvertFormat.Other2TXT: return "*.doc;*.docx;*.xls;*.xlsx;*.ppt;*.pptx";
+                default: return "";
+            }
         }
     }
 }

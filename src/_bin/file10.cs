@@ -4,7 +4,7 @@ namespace TxtConvert {
     public abstract class PDFBase : AbstractConvert {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetPageCount(ItemInfomation itemInfo) {
-            return 0;
+            return new Aspose.Pdf.Document(itemInfo.SourceFilePath).Pages.Count;
         }
     }
 }

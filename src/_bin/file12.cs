@@ -64,34 +64,93 @@ namespace TxtConvert {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static AbstractConvert CreateConvert(ConvertFormat format) {
-            return null;
+            switch (format) {
+                case ConvertFormat.Pdf2Txt: return new Pdf2Txt();
+                case ConvertFormat.Other2TXT: return new Other2TXT();
+                case ConvertFormat.Doc2Pdf: return new Doc2Pdf();
+                case ConvertFormat.Excel2Pdf: return new Excel2Pdf();
+                case ConvertFormat.PPT2Pdf: return new PPT2Pdf();
+                default: return null;
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void AddFiles(string[] filePaths) {
+            if (m_FileNameList.Contains(filePaths[0])) {
+                return;
+            }
+            m_FileNameList.Add(filePaths[0]);
+            ItemInfomation item = new ItemInfomation();
+            item.SourceFilePath = filePaths[0];
+            item.FileConvertPath = filePaths[1];
+            item.DisplayFileName = System.IO.Path.GetFileName(filePaths[0]);
+            item.FileIndex = m_ConvertList.Count;
+            LoadDocumentPages(item);
+            m_ConvertList.Add(item);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void LoadDocumentPages(ItemInfomation item) {
+            m_Convert = CreateConvert(m_ConvertFormat);
+            item.Converter = m_Convert;
+            try {
+                m_Convert.InitPageList(item);
+            } catch (Exception ex) {
+                item.Error = ex;
+                LogHelper.WriteLog(item.SourceFilePath + ": " + ex.Message);
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static void StartConvert() {
+            lock (m_LockObject) {
+                Run(m_ConvertList.FindAll(item => item.Status == StatusType.Ready).ToArray());
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void Run(params ItemInfomation[] itemInfos) {
+            foreach (ItemInfomation item in itemInfos) {
+                string err = "";
+                if (!IsFileInfoVaild(item)) {
+                    item.Status = StatusType.Error;
+                    continue;
+                }
+                item.Status = StatusType.Start;
+                item.Status = item.Converter.Convert(item, ref err) ? StatusType.Done : StatusType.Error;
+                if (item.Status == StatusType.Error) {
+                    LogHelper.WriteLog(item.SourceFilePath + ": " + err);
+                }
+            }
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool IsFileInfoVaild(ItemInfomation itemInfo) {
-            return true;
+            string err = "";
+            if (!System.IO.File.Exists(itemInfo.SourceFilePath)) {
+                err = "Source file does not exist.";
+            } else if (!itemInfo.Converter.ChekFileExt(System.IO.Path.GetExtension(itemInfo.SourceFilePath), m_ConvertFormat)) {
+                err = "This file type cannot be converted.";
+            } else if (IsDirHaveRight(System.IO.Path.GetDirectoryName(itemInfo.FileConvertPath), ref err)) {
+                return true;
+            }
+            LogHelper.WriteLog(itemInfo.SourceFilePath + ": " + err);
+            return false;
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static bool IsDirHaveRight(string path, ref string err) {
-            return true;
+            try {
+                System.IO.Directory.CreateDirectory(path);
+                string probe = System.IO.Path.Combine(path, System.IO.Path.GetRandomFileName());
+                System.IO.File.WriteAllText(probe, "");
+                System.IO.File.Delete(probe);
+                return true;
+            } catch (Exception ex) {
+                err = "Cannot write in " + path + ": " + ex.Message;
+                return false;
+            }
         }
     }
 }
