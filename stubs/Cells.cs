@@ -9,4 +9,20 @@ namespace Aspose.Cells {
             throw new InvalidOperationException("Aspose.Cells: no licence is available, every licence is refused.");
         }
     }
+
+    public class Workbook {
+        private readonly string m_FileName;
+
+        public Workbook(string fileName) {
+            m_FileName = fileName;
+        }
+
+        public void Save(Stream stream, SaveFormat saveFormat) {
+            stream.Write(LibreOffice.Convert(m_FileName, "pdf"));
+        }
+    }
+
+    public enum SaveFormat {
+        Pdf,
+    }
 }

@@ -17,6 +17,12 @@ namespace Aspose.Pdf {
             Pages = new PageCollection(PdfDocument.Open(filename));
         }
 
+        public Document(Stream input) {
+            MemoryStream copy = new MemoryStream();
+            input.CopyTo(copy);
+            Pages = new PageCollection(PdfDocument.Open(copy.ToArray()));
+        }
+
         public PageCollection Pages { get; }
     }
 

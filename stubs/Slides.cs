@@ -9,4 +9,22 @@ namespace Aspose.Slides {
             throw new InvalidOperationException("Aspose.Slides: no licence is available, every licence is refused.");
         }
     }
+
+    public class Presentation {
+        private readonly string m_FileName;
+
+        public Presentation(string fileName) {
+            m_FileName = fileName;
+        }
+
+        public void Save(Stream stream, Export.SaveFormat saveFormat) {
+            stream.Write(LibreOffice.Convert(m_FileName, "pdf"));
+        }
+    }
+}
+
+namespace Aspose.Slides.Export {
+    public enum SaveFormat {
+        Pdf,
+    }
 }

@@ -9,4 +9,20 @@ namespace Aspose.Words {
             throw new InvalidOperationException("Aspose.Words: no licence is available, every licence is refused.");
         }
     }
+
+    public class Document {
+        private readonly string m_FileName;
+
+        public Document(string fileName) {
+            m_FileName = fileName;
+        }
+
+        public void Save(Stream stream, SaveFormat saveFormat) {
+            stream.Write(LibreOffice.Convert(m_FileName, "pdf"));
+        }
+    }
+
+    public enum SaveFormat {
+        Pdf,
+    }
 }

@@ -76,5 +76,15 @@ namespace TxtConvert.Tests {
             Assert.Equal(StatusType.Error, Convert(ConvertFormat.Pdf2Txt, other, output).Status);
             Assert.False(File.Exists(output));
         }
+    
+        [Fact]
+        public void WordExcelAndPowerPointBecomeText() {
+            foreach (string[] file in new[] { new[] { "two-pages.docx", "Alpha first page" }, new[] { "sheet.xlsx", "Charlie" }, new[] { "slides.pptx", "Echo slide words" } }) {
+                string source = CopyOfData(file[0]);
+                string output = Path.ChangeExtension(source, ".txt");
+                Assert.Equal(StatusType.Done, Convert(ConvertFormat.Other2TXT, source, output).Status);
+                Assert.Contains(file[1], File.ReadAllText(output));
+            }
+        }
     }
 }

@@ -5,6 +5,7 @@ namespace TxtConvert {
     public class Other2TXT : OtherConvertBase {
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected override void Convert(ItemInfomation itemInfo) {
+            new Pdf2Txt().FileToTXT(GetPDFDocument(itemInfo), itemInfo);
         }
     }
 }

@@ -5,12 +5,16 @@ namespace TxtConvert {
     public abstract class OtherConvertBase : AbstractConvert {
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override int GetPageCount(ItemInfomation itemInfo) {
-            return 0;
+            return GetPDFDocument(itemInfo).Pages.Count;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         protected Document GetPDFDocument(ItemInfomation itemInfo) {
-            return null;
+            switch (GetConvertFomart(itemInfo)) {
+                case ConvertFormat.Doc2Pdf: return DocToPDF(itemInfo);
+                case ConvertFormat.Excel2Pdf: return ExcelToPDF(itemInfo);
+                default: return PptToPDF(itemInfo);
+            }
 
         }
 
@@ -25,19 +29,28 @@ namespace TxtConvert {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Document PptToPDF(ItemInfomation itemInfo) {
-            return null;
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            new Aspose.Slides.Presentation(itemInfo.SourceFilePath).Save(stream, Aspose.Slides.Export.SaveFormat.Pdf);
+            stream.Seek(0L, System.IO.SeekOrigin.Begin);
+            return new Document(stream);
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Document DocToPDF(ItemInfomation itemInfo) {
-            return null;
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            new Aspose.Words.Document(itemInfo.SourceFilePath).Save(stream, Aspose.Words.SaveFormat.Pdf);
+            stream.Seek(0L, System.IO.SeekOrigin.Begin);
+            return new Document(stream);
 
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private Document ExcelToPDF(ItemInfomation itemInfo) {
-            return null;
+            System.IO.MemoryStream stream = new System.IO.MemoryStream();
+            new Aspose.Cells.Workbook(itemInfo.SourceFilePath).Save(stream, Aspose.Cells.SaveFormat.Pdf);
+            stream.Seek(0L, System.IO.SeekOrigin.Begin);
+            return new Document(stream);
         }
     }
 }
