@@ -2,9 +2,12 @@
 // PDFs are read, cut and written by PdfPig. No licence is accepted.
 namespace Aspose.Pdf {
     using System;
+    using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
     using UglyToad.PdfPig;
     using UglyToad.PdfPig.DocumentLayoutAnalysis.TextExtractor;
+    using UglyToad.PdfPig.Writer;
 
     public class License {
         public void SetLicense(Stream stream) {
@@ -24,18 +27,39 @@ namespace Aspose.Pdf {
         }
 
         public PageCollection Pages { get; }
+
+        public void Save(string outputFileName) {
+            File.WriteAllBytes(outputFileName, Pages.Build());
+        }
     }
 
     public class PageCollection {
         private readonly PdfDocument m_Pdf;
+        private readonly List<int> m_Kept; // the pages not deleted, by their numbers in the file
 
         internal PageCollection(PdfDocument pdf) {
             m_Pdf = pdf;
+            m_Kept = Enumerable.Range(1, pdf.NumberOfPages).ToList();
         }
 
-        public int Count => m_Pdf.NumberOfPages;
+        public int Count => m_Kept.Count;
 
-        public Page this[int index] => new Page(m_Pdf.GetPage(index));
+        public Page this[int index] => new Page(m_Pdf.GetPage(m_Kept[index - 1]));
+
+        public void Delete(int[] pages) {
+            foreach (int page in pages.OrderByDescending(page => page)) {
+                m_Kept.RemoveAt(page - 1);
+            }
+        }
+
+        internal byte[] Build() {
+            using (PdfDocumentBuilder builder = new PdfDocumentBuilder()) {
+                foreach (int page in m_Kept) {
+                    builder.AddPage(m_Pdf, page);
+                }
+                return builder.Build();
+            }
+        }
     }
 
     public class Page {

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using TxtConvert;
+using UglyToad.PdfPig;
 using Xunit;
 
 // Program keeps its list in static fields, and LibreOffice runs one conversion at a time.
@@ -84,6 +85,26 @@ namespace TxtConvert.Tests {
                 string output = Path.ChangeExtension(source, ".txt");
                 Assert.Equal(StatusType.Done, Convert(ConvertFormat.Other2TXT, source, output).Status);
                 Assert.Contains(file[1], File.ReadAllText(output));
+            }
+        }
+    
+        [Fact]
+        public void OfficeFilesBecomePdfsOfTheSelectedPages() {
+            string docx = CopyOfData("two-pages.docx");
+            string output = Path.ChangeExtension(docx, ".pdf");
+            Assert.Equal(StatusType.Done, Convert(ConvertFormat.Doc2Pdf, docx, output, "2").Status);
+            using (PdfDocument pdf = PdfDocument.Open(output)) {
+                Assert.Equal(1, pdf.NumberOfPages);
+                Assert.Contains("Bravo", pdf.GetPage(1).Text);
+                Assert.DoesNotContain("Alpha", pdf.GetPage(1).Text);
+            }
+            foreach (string[] file in new[] { new[] { "sheet.xlsx", "Charlie" }, new[] { "slides.pptx", "Echo" } }) {
+                string source = CopyOfData(file[0]);
+                output = Path.ChangeExtension(source, ".pdf");
+                Assert.Equal(StatusType.Done, Convert(file[0].EndsWith(".xlsx") ? ConvertFormat.Excel2Pdf : ConvertFormat.PPT2Pdf, source, output).Status);
+                using (PdfDocument pdf = PdfDocument.Open(output)) {
+                    Assert.Contains(file[1], pdf.GetPage(1).Text);
+                }
             }
         }
     }
