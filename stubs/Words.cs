@@ -20,6 +20,10 @@ namespace Aspose.Words {
         public void Save(Stream stream, SaveFormat saveFormat) {
             stream.Write(LibreOffice.Convert(m_FileName, "pdf"));
         }
+
+        public void Save(string fileName) {
+            File.WriteAllBytes(fileName, LibreOffice.Convert(m_FileName, Path.GetExtension(fileName).TrimStart('.')));
+        }
     }
 
     public enum SaveFormat {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.IO.Compression;
 using System.Reflection;
 using TxtConvert;
 using UglyToad.PdfPig;
@@ -105,6 +106,21 @@ namespace TxtConvert.Tests {
                 using (PdfDocument pdf = PdfDocument.Open(output)) {
                     Assert.Contains(file[1], pdf.GetPage(1).Text);
                 }
+            }
+        }
+    
+        [Fact]
+        public void TextFileBecomesWordDocument() {
+            string folder = Directory.CreateTempSubdirectory("txtconvert").FullName;
+            string text = Path.Combine(folder, "notes.txt");
+            File.WriteAllText(text, "First line of notes\n第二行 second line\n");
+            CallPrivate("TxtToWord", text, Path.Combine(folder, "notes.docx"));
+            using (ZipArchive docx = ZipFile.OpenRead(Path.Combine(folder, "notes.docx")))
+            using (StreamReader reader = new StreamReader(docx.GetEntry("word/document.xml").Open())) {
+                string xml = reader.ReadToEnd();
+                Assert.Contains("First line of notes", xml);
+                Assert.Contains("第二行", xml);
+                Assert.Contains("second line", xml);
             }
         }
     }

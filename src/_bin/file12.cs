@@ -60,6 +60,7 @@ namespace TxtConvert {
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void TxtToWord(string filePath, string outPath) {
+            new Aspose.Words.Document(filePath).Save(outPath);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
