@@ -35,14 +35,14 @@ namespace TxtConvert {
                 Aspose.Slides.License slidesLicense = new Aspose.Slides.License();
                 licenseStream.Seek(0L, SeekOrigin.Begin);
                 slidesLicense.SetLicense(licenseStream);
-                string sourcePath = System.IO.Path.GetFullPath(args[0].ToLower());
-                string outPath = System.IO.Path.GetFullPath(args[1].ToLower());
+                string sourcePath = System.IO.Path.GetFullPath(args[0]);
+                string outPath = System.IO.Path.GetFullPath(args[1]);
                 string[] filePaths = new string[] { sourcePath, outPath };
                 if (!System.IO.File.Exists(sourcePath)) {
                     LogHelper.WriteLog("Source file does not exist.", false);
                     return;
                 }
-                string extension = System.IO.Path.GetExtension(sourcePath);
+                string extension = System.IO.Path.GetExtension(sourcePath).ToLower();
                 if (extension == ".txt") {
                     TxtToWord(sourcePath, outPath);
                 } else {
