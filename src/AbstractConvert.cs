@@ -5,7 +5,7 @@ namespace TxtConvert {
     using System.Runtime.InteropServices;
 
     public abstract class AbstractConvert {
-        private bool m;
+        private bool m_IsFinished;
 
         public abstract int GetPageCount(ItemInfomation itemInfo);
         protected abstract void Convert(ItemInfomation itemInfo);
@@ -15,12 +15,12 @@ namespace TxtConvert {
         public bool IsFinished {
 			[MethodImpl(MethodImplOptions.NoInlining)]
             get {
-                return m;
+                return m_IsFinished;
 
             }
             [MethodImpl(MethodImplOptions.NoInlining)]
             set {
-                m = value;
+                m_IsFinished = value;
             }
         }
 
