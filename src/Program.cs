@@ -37,7 +37,6 @@ namespace TxtConvert {
                 slidesLicense.SetLicense(licenseStream);
                 string sourcePath = System.IO.Path.GetFullPath(args[0]);
                 string outPath = System.IO.Path.GetFullPath(args[1]);
-                string[] filePaths = new string[] { sourcePath, outPath };
                 if (!System.IO.File.Exists(sourcePath)) {
                     LogHelper.WriteLog("Source file does not exist.", false);
                     return;
@@ -49,7 +48,7 @@ namespace TxtConvert {
                     if (extension == ".pdf") {
                         m_ConvertFormat = ConvertFormat.Pdf2Txt;
                     }
-                    AddFiles(filePaths);
+                    AddFiles(new string[] { sourcePath, outPath });
                     StartConvert();
                 }
             } catch (Exception ex) {
